@@ -1,0 +1,91 @@
+// The start: it does Unity's part. It loads the scene of game 1 to 4 (1 when none is given) and plays it from typed
+// commands, one a line, until the end of input. The save goes to PlayerPrefs.txt in the working directory.
+using System;
+using System.Collections;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class Program
+{
+	const string Usage = "commands: tap NAME, hold NAME SECONDS, back, wait SECONDS, screen, inspect NAME";
+
+	public static int Main(string[] args)
+	{
+		int game = 1;
+		if (args.Length > 0 && (!int.TryParse(args[0], out game) || game < 1 || game > 4)) {
+			Console.Error.WriteLine("usage: dotnet run --project example -- [1-4] (game 1 to 4), then " + Usage);
+			return 1;
+		}
+		GameScene.Load(game);
+		Host.Frame();
+		string line;
+		while ((line = Console.ReadLine()) != null) Command(line);
+		return 0;
+	}
+
+	public static void Command(string line)
+	{
+		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0) return;
+		string verb = words[0];
+		int count = verb == "hold" ? 3 : verb == "tap" || verb == "inspect" || verb == "wait" ? 2 : 1;
+		float seconds = 0;
+		if (!new[] { "tap", "hold", "back", "wait", "screen", "inspect" }.Contains(verb) || words.Length != count
+			|| (verb == "hold" || verb == "wait") && !float.TryParse(words[count - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) {
+			Host.Out.WriteLine("unknown command: " + line.Trim() + " (" + Usage + ")");
+			return;
+		}
+		GameObject target = null;
+		if (verb == "tap" || verb == "hold" || verb == "inspect") {
+			target = Host.Scene.FirstOrDefault(o => o.name == words[1]);
+			if (target == null) {
+				Host.Out.WriteLine("no object named " + words[1]);
+				return;
+			}
+		}
+		switch (verb) {
+		case "tap":
+		case "hold":
+			Host.Point(target.transform.position);
+			Host.Press();
+			Host.Frame();
+			Host.Run(seconds - (float)Host.FrameTime);
+			Host.Release();
+			Host.Frame();
+			break;
+		case "back":
+			Host.Key(KeyCode.Escape);
+			Host.Frame();
+			break;
+		case "wait":
+			Host.Run(seconds);
+			break;
+		case "screen":
+			foreach (GameObject o in Host.Scene.Where(o => o.activeInHierarchy && o.renderer != null)) {
+				Material m = o.renderer.material;
+				Host.Out.WriteLine(o.name + ": " + Show(m.mainTexture) + " at offset " + m.mainTextureOffset + ", position " + o.transform.position);
+			}
+			break;
+		case "inspect":
+			foreach (Component c in target.GetComponents<Component>()) {
+				Host.Out.WriteLine(c.GetType().Name + ":");
+				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+					Host.Out.WriteLine("  " + f.Name + " = " + Show(f.GetValue(c)));
+			}
+			break;
+		}
+	}
+
+	// a value as the inspector shows it
+	static string Show(object value)
+	{
+		if (value == null || value is UnityEngine.Object && !(UnityEngine.Object)value) return "None";
+		if (value is UnityEngine.Object) return ((UnityEngine.Object)value).name;
+		if (value is IList) return "[" + string.Join(", ", ((IList)value).Cast<object>().Select(Show)) + "]";
+		if (value.ToString() == value.GetType().FullName)
+			return "{" + string.Join(", ", value.GetType().GetFields().Select(f => f.Name + " = " + Show(f.GetValue(value)))) + "}";
+		return Convert.ToString(value, CultureInfo.InvariantCulture);
+	}
+}
