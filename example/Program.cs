@@ -2,6 +2,7 @@
 // commands, one a line, until the end of input. The save goes to PlayerPrefs.txt in the working directory.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -10,6 +11,10 @@ using UnityEngine;
 public static class Program
 {
 	const string Usage = "commands: tap NAME, hold NAME SECONDS, back, wait SECONDS, screen, inspect NAME";
+	// each command and how many words it takes
+	static readonly Dictionary<string, int> Words = new Dictionary<string, int> {
+		{ "tap", 2 }, { "hold", 3 }, { "back", 1 }, { "wait", 2 }, { "screen", 1 }, { "inspect", 2 }
+	};
 
 	public static int Main(string[] args)
 	{
@@ -30,9 +35,9 @@ public static class Program
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return;
 		string verb = words[0];
-		int count = verb == "hold" ? 3 : verb == "tap" || verb == "inspect" || verb == "wait" ? 2 : 1;
+		int count;
 		float seconds = 0;
-		if (!new[] { "tap", "hold", "back", "wait", "screen", "inspect" }.Contains(verb) || words.Length != count
+		if (!Words.TryGetValue(verb, out count) || words.Length != count
 			|| (verb == "hold" || verb == "wait") && !float.TryParse(words[count - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) {
 			Host.Out.WriteLine("unknown command: " + line.Trim() + " (" + Usage + ")");
 			return;

@@ -378,16 +378,9 @@ public class GameTests : IDisposable
 	public void ShopPricesAndNotEnoughGold(string button, string field, int level, int price)
 	{
 		Start(1);
-		var f = typeof(ItemManager).GetField(field);
-		f.SetValue(item, level);
-		item.Gold = price - 1;
-		Play("tap " + button, "tap TapYes");
-		Assert.Equal(new[] { level, price - 1 }, new[] { (int)f.GetValue(item), item.Gold });
-		item.Gold = price;
-		Play("tap " + button);
+		Assert.Equal(new[] { level, price - 1 }, Buy(button, field, level, price - 1));
 		Assert.Equal(price, item.pNum);
-		Play("tap TapYes");
-		Assert.Equal(new[] { level + 1, 0 }, new[] { (int)f.GetValue(item), item.Gold });
+		Assert.Equal(new[] { level + 1, 0 }, Buy(button, field, level, price));
 	}
 
 	[Theory]
@@ -397,12 +390,18 @@ public class GameTests : IDisposable
 	public void ShopUpgradesStopAtTheirCap(string button, string field, int cap)
 	{
 		Start(1);
-		var f = typeof(ItemManager).GetField(field);
-		f.SetValue(item, cap);
-		item.Gold = 50000;
-		Play("tap " + button, "tap TapYes");
-		Assert.Equal(new[] { cap, 50000 }, new[] { (int)f.GetValue(item), item.Gold });
+		Assert.Equal(new[] { cap, 50000 }, Buy(button, field, cap, 50000));
 		Assert.Equal(60, item.Checker.transform.position.x);
+	}
+
+	// sets the item's level and the gold, taps the item and TapYes: the level and the gold after
+	int[] Buy(string button, string field, int level, int gold)
+	{
+		var f = typeof(ItemManager).GetField(field);
+		f.SetValue(item, level);
+		item.Gold = gold;
+		Play("tap " + button, "tap TapYes");
+		return new[] { (int)f.GetValue(item), item.Gold };
 	}
 
 	[Fact]
