@@ -1,6 +1,7 @@
 // The scene each game's Unity scene holds, set up as the editor would: the managers, every object the scripts'
 // public fields name, blank placeholder textures and clips named for what they show, the prefabs, and a ButtonId
-// with a collider on each thing a player taps. Nothing overlaps but the checker's and the gift's buttons.
+// with a collider on each thing a player taps. Nothing overlaps but the checker's and the gift's buttons. The
+// panels' animations hold where their clips end.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -76,7 +77,9 @@ public static class GameScene
 
 		// the shop
 		buttons.mItem = Make("mItem", null, 30, 0, 0, null, false);
-		buttons.mItem.AddComponent<Animation>();
+		Animation slide = buttons.mItem.AddComponent<Animation>();
+		slide.AddClip("UI Next1", new Vector3(0, 0, 0));
+		slide.AddClip("UI Back2", new Vector3(30, 0, 0));
 		string[] shop = { "ItemHP", "ItemBomb", "ItemHpUp", "ItemBombUp", "HulkUp", "CashUp", "ItemBack" };
 		for (int i = 0; i < shop.Length; i++) Make(shop[i], buttons.mItem, -4 + i * 1.5f, -7, 0, shop[i], true);
 		item.Hud3 = Make("Hud3", buttons.mItem, -1, -6, 0, "heart level", false);
@@ -85,7 +88,13 @@ public static class GameScene
 
 		// the collection: three pages of twenty, each item under its lock
 		buttons.mCollection = Make("mCollection", null, 30, 0.1f, 0, null, false);
-		buttons.mCollection.AddComponent<Animation>();
+		slide = buttons.mCollection.AddComponent<Animation>();
+		slide.AddClip("UI Next1", new Vector3(0, 0, 0));
+		slide.AddClip("UI Next2", new Vector3(-30, 0, 0));
+		slide.AddClip("UI Next3", new Vector3(-60, 0, 0));
+		slide.AddClip("UI Back4", new Vector3(-30, 0, 0));
+		slide.AddClip("UI Back3", new Vector3(0, 0, 0));
+		slide.AddClip("UI Back2", new Vector3(30, 0.1f, 0));
 		tap.Lock.Add(null);
 		tap.ObjTexture.Add(null);
 		tap.Get.Add(0);

@@ -10,10 +10,10 @@ using UnityEngine;
 
 public static class Program
 {
-	const string Usage = "commands: tap NAME, hold NAME SECONDS, back, wait SECONDS, screen, inspect NAME";
+	const string Usage = "commands: tap NAME, hold NAME SECONDS, back, wait SECONDS, screen, inspect NAME, set NAME FIELD true|false";
 	// each command and how many words it takes
 	static readonly Dictionary<string, int> Words = new Dictionary<string, int> {
-		{ "tap", 2 }, { "hold", 3 }, { "back", 1 }, { "wait", 2 }, { "screen", 1 }, { "inspect", 2 }
+		{ "tap", 2 }, { "hold", 3 }, { "back", 1 }, { "wait", 2 }, { "screen", 1 }, { "inspect", 2 }, { "set", 4 }
 	};
 
 	public static int Main(string[] args)
@@ -43,10 +43,14 @@ public static class Program
 			return;
 		}
 		GameObject target = null;
-		if (verb == "tap" || verb == "hold" || verb == "inspect") {
+		if (verb != "back" && verb != "wait" && verb != "screen") {
 			target = Host.Scene.FirstOrDefault(o => o.name == words[1]);
 			if (target == null) {
 				Host.Out.WriteLine("no object named " + words[1]);
+				return;
+			}
+			if ((verb == "tap" || verb == "hold") && !Host.OnScreen(target)) {
+				Host.Out.WriteLine(words[1] + " is off the screen");
 				return;
 			}
 		}
@@ -68,7 +72,7 @@ public static class Program
 			Host.Run(seconds);
 			break;
 		case "screen":
-			foreach (GameObject o in Host.Scene.Where(o => o.activeInHierarchy && o.renderer != null)) {
+			foreach (GameObject o in Host.Scene.Where(o => Host.OnScreen(o) && o.renderer != null)) {
 				Material m = o.renderer.material;
 				Host.Out.WriteLine(o.name + ": " + Show(m.mainTexture) + " at offset " + m.mainTextureOffset + ", position " + o.transform.position);
 			}
@@ -80,6 +84,28 @@ public static class Program
 					Host.Out.WriteLine("  " + f.Name + " = " + Show(f.GetValue(c)));
 			}
 			break;
+		case "set":
+			Set(target, words[2], words[3]);
+			break;
+		}
+	}
+
+	// ticks or clears a tick box as the inspector does, then plays a frame; the billing's flags are the store's alone
+	static void Set(GameObject target, string name, string value)
+	{
+		FieldInfo field = null;
+		Component owner = target.GetComponents<Component>().FirstOrDefault(c => (field = c.GetType().GetField(name, BindingFlags.Public | BindingFlags.Instance)) != null);
+		if (target.GetComponent<InAppBilling>() != null)
+			Host.Out.WriteLine("the billing's fields are set by the store alone");
+		else if (field == null)
+			Host.Out.WriteLine(target.name + " has no field " + name);
+		else if (field.FieldType != typeof(bool))
+			Host.Out.WriteLine(name + " is not a tick box");
+		else if (value != "true" && value != "false")
+			Host.Out.WriteLine(name + " takes true or false");
+		else {
+			field.SetValue(owner, value == "true");
+			Host.Frame();
 		}
 	}
 

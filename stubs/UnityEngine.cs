@@ -191,11 +191,18 @@ namespace UnityEngine
 		}
 	}
 
+	// each clip here only moves the object at once to where the clip ends
 	public class Animation : Component
 	{
+		readonly Dictionary<string, Vector3> ends = new Dictionary<string, Vector3>();
+
+		public void AddClip(string name, Vector3 end) { ends[name] = end; }
+
 		public bool Play(string animation)
 		{
 			Host.Out.WriteLine("animation " + animation + " on " + gameObject.name);
+			Vector3 end;
+			if (ends.TryGetValue(animation, out end)) transform.position = end;
 			return true;
 		}
 	}
@@ -378,6 +385,15 @@ namespace UnityEngine
 		}
 
 		public static IEnumerable<GameObject> Scene { get { return objects.ToList(); } }
+
+		// the camera's view, a rectangle around the origin: the scripts put what they take away at x = 30 and beyond
+		public const float ViewWidth = 30, ViewHeight = 30;
+
+		public static bool OnScreen(GameObject obj)
+		{
+			Vector3 p = obj.transform.position;
+			return obj.activeInHierarchy && Math.Abs(p.x) < ViewWidth / 2 && Math.Abs(p.y) < ViewHeight / 2;
+		}
 
 		// a prefab: kept out of the scene, copied in by Instantiate
 		public static GameObject Asset(GameObject obj)

@@ -333,6 +333,8 @@ public class GameTests : IDisposable
 		Assert.Equal(3, item.HP);
 		Assert.Matches("sound 1[2-5] voice", Said());
 		Assert.Equal(60, buttons.BoxRandom.transform.position.x);
+		Play("tap BoxChick");
+		Assert.Equal(3, item.HP);
 		Play("wait 20", "tap BoxBomb");
 		Assert.Equal(3, item.Bomb);
 		Play("tap ItemButton");
@@ -344,7 +346,7 @@ public class GameTests : IDisposable
 	{
 		Start(1);
 		item.Gold = 10000;
-		Play("tap ItemHP");
+		Play("tap ItemButton", "tap ItemHP");
 		Assert.Equal("buy now", Texture("Checker"));
 		Assert.Equal(new[] { "0", "0", "9" }, new[] { Texture("Pa1"), Texture("Pa2"), Texture("Pa3") });
 		Assert.False(Find("Pa4").activeInHierarchy);
@@ -394,13 +396,13 @@ public class GameTests : IDisposable
 		Assert.Equal(60, item.Checker.transform.position.x);
 	}
 
-	// sets the item's level and the gold, taps the item and TapYes: the level and the gold after
+	// sets the item's level and the gold, opens the shop, taps the item and TapYes: the level and the gold after
 	int[] Buy(string button, string field, int level, int gold)
 	{
 		var f = typeof(ItemManager).GetField(field);
 		f.SetValue(item, level);
 		item.Gold = gold;
-		Play("tap " + button, "tap TapYes");
+		Play("tap ItemButton", "tap " + button, "tap TapYes");
 		return new[] { (int)f.GetValue(item), item.Gold };
 	}
 
@@ -409,7 +411,7 @@ public class GameTests : IDisposable
 	{
 		Start(1);
 		InAppBilling billing = GameObject.Find("_InAppBilling").GetComponent<InAppBilling>();
-		Play("tap CashUp");
+		Play("tap ItemButton", "tap CashUp");
 		Assert.Equal("cash up", Texture("Checker"));
 		Assert.True(billing.b_InitIAP && billing.b_PurchaseProduct);
 		Play("tap TapYes", "wait 0.1");
@@ -424,7 +426,7 @@ public class GameTests : IDisposable
 	{
 		Start(1);
 		item.Gold = 5;
-		Play("tap CashUp");
+		Play("tap ItemButton", "tap CashUp");
 		GoogleIABManager.reportPaidPurchase("coin12000");
 		Assert.Equal(5, item.Gold);
 		Host.Frame();
@@ -473,7 +475,7 @@ public class GameTests : IDisposable
 	public void Collection()
 	{
 		Start(1);
-		Play("tap Click037");
+		Play("tap CollectionButton", "tap Next2", "tap Click037");
 		Assert.True(tap.Obj.activeInHierarchy);
 		Assert.Equal("item 37", Texture("Object"));
 		Play("tap Object");
@@ -521,10 +523,7 @@ public class GameTests : IDisposable
 		item.Gold = 777;
 		item.HpUp = 4;
 		tap.Get[3] = 1;
-		Play("tap Player");
-		tap.DeleteClear = true;
-		item.ItemClear = true;
-		Host.Frame();
+		Play("tap Player", "set _TapManager DeleteClear true", "set _TapManager ItemClear true");
 		Assert.Equal(new[] { 0, 300, 1, 0, 0, 0 }, new[] { tap.lv, tap.hoit, tap.stat, tap.health, tap.on, tap.Get.Sum() });
 		Assert.Equal(new[] { 2, 2, 1, 1, 0, 0 }, new[] { item.HP, item.Bomb, item.HpUp, item.BombUp, item.HulkPower, item.Gold });
 		Assert.Equal(new[] { 0, 300, 0, 0, 1 }, new[] { Saved("G1on"), Saved("G1hoit"), Saved("G1Get003"), Saved("G1Gold"), Saved("G1HpUp") });
