@@ -311,6 +311,10 @@ public class GameTests : IDisposable
 		Host.Run(1);
 		Assert.False(item.HulkTime);
 		Assert.Equal(0, buttons.Player.GetComponent<SpriteScript>().aniType);
+		// the coin box's timer does not hold it up
+		Play("wait 30", "tap BoxCoin", "tap BoxHulk", "wait 5");
+		Assert.True(item.CoinTime);
+		Assert.False(item.HulkTime);
 	}
 
 	[Fact]

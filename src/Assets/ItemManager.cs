@@ -22,6 +22,7 @@ public class ItemManager : MonoBehaviour {
 	public bool HulkTime;									// 절대무적
 	public int hulking;										// 절대무적 체크
 	private float timePrev;									// 시간체크 관련
+	private float hulkPrev;									// 절대무적 시간체크
 	private int CoinCheck;									// 폭탄 범위 개선 체크
 	private int HulkCheck;									// 절대무적 체크
 	public bool ItemRange;									// 범위 개선 아이템 활성
@@ -133,9 +134,9 @@ public class ItemManager : MonoBehaviour {
 		}
 		
 		if(HulkTime){										// HulkTime==true의 시간 체크
-			if (Time.time - timePrev > 1.0)
+			if (Time.time - hulkPrev > 1.0)
 			{
-				timePrev = Time.time;
+				hulkPrev = Time.time;
 				HulkCheck ++;								// 1초에 1씩 증대
 			}
 			if(HulkCheck >= 5)
