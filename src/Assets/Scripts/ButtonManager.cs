@@ -236,7 +236,7 @@ public class ButtonManager : MonoBehaviour
 				if(ButtonPressed.id == "BoxChick")
 				{
 					random = true;
-					SRandom();
+					RandomSound();
 					
 					_TapManager.GetComponent<ItemManager>().HP ++;
 					BoxRandom.GetComponent<PlusBox>().BoxReset();
@@ -244,7 +244,7 @@ public class ButtonManager : MonoBehaviour
 				if(ButtonPressed.id == "BoxBomb")
 				{
 					random = true;
-					SRandom();
+					RandomSound();
 					_TapManager.GetComponent<ItemManager>().Bomb ++;
 					BoxRandom.GetComponent<PlusBox>().BoxReset();
 				}
@@ -252,37 +252,37 @@ public class ButtonManager : MonoBehaviour
 				{
 					_TapManager.GetComponent<ItemManager>().CheckStat = 1;
 					_TapManager.GetComponent<ItemManager>().BuyNowSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "ItemBomb")
 				{
 					_TapManager.GetComponent<ItemManager>().CheckStat = 2;
 					_TapManager.GetComponent<ItemManager>().BuyNowSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "ItemHpUp")
 				{
 					_TapManager.GetComponent<ItemManager>().CheckStat = 3;
 					_TapManager.GetComponent<ItemManager>().UpgradeSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "ItemBombUp")
 				{
 					_TapManager.GetComponent<ItemManager>().CheckStat = 4;
 					_TapManager.GetComponent<ItemManager>().UpgradeSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "HulkUp")
 				{
 					_TapManager.GetComponent<ItemManager>().CheckStat = 5;
 					_TapManager.GetComponent<ItemManager>().HulkUpSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "CashUp")
 				{
 					_TapManager.GetComponent<ItemManager>().CheckStat = 6;
 					_TapManager.GetComponent<ItemManager>().CashUpSet();
-					B7();
+					NextSound();
 					_InAppBilling.GetComponent<InAppBilling>().Init();	
 				}
 				
@@ -291,7 +291,7 @@ public class ButtonManager : MonoBehaviour
 				if(ButtonPressed.id == "TapNo")
 				{
 					_TapManager.GetComponent<ItemManager>().CheckerOut();
-					B8();
+					BackSound();
 				}
 				if(ButtonPressed.id == "TapYes")
 				{
@@ -301,7 +301,7 @@ public class ButtonManager : MonoBehaviour
 						{
 							_TapManager.GetComponent<ItemManager>().Gold -= 900;
 							_TapManager.GetComponent<ItemManager>().HP ++;
-							B7();
+							NextSound();
 						}
 					}
 					if(_TapManager.GetComponent<ItemManager>().CheckStat == 2)
@@ -310,7 +310,7 @@ public class ButtonManager : MonoBehaviour
 						{
 							_TapManager.GetComponent<ItemManager>().Gold -= 500;
 							_TapManager.GetComponent<ItemManager>().Bomb ++;
-							B7();
+							NextSound();
 						}
 					}
 					if(_TapManager.GetComponent<ItemManager>().CheckStat ==3)
@@ -321,7 +321,7 @@ public class ButtonManager : MonoBehaviour
 							{
 								_TapManager.GetComponent<ItemManager>().Gold -= 2000;
 								_TapManager.GetComponent<ItemManager>().HpUp =2;
-								B7();
+								NextSound();
 							}
 						}
 						else if(_TapManager.GetComponent<ItemManager>().HpUp == 2)
@@ -330,7 +330,7 @@ public class ButtonManager : MonoBehaviour
 							{
 								_TapManager.GetComponent<ItemManager>().Gold -= 4000;
 								_TapManager.GetComponent<ItemManager>().HpUp =3;
-								B7();
+								NextSound();
 							}
 						}	
 						else if(_TapManager.GetComponent<ItemManager>().HpUp == 3)
@@ -339,7 +339,7 @@ public class ButtonManager : MonoBehaviour
 							{
 								_TapManager.GetComponent<ItemManager>().Gold -= 6000;
 								_TapManager.GetComponent<ItemManager>().HpUp =4;
-								B7();
+								NextSound();
 							}
 						}	
 						else if(_TapManager.GetComponent<ItemManager>().HpUp == 4)
@@ -348,7 +348,7 @@ public class ButtonManager : MonoBehaviour
 							{
 								_TapManager.GetComponent<ItemManager>().Gold -= 9000;
 								_TapManager.GetComponent<ItemManager>().HpUp =5;
-								B7();
+								NextSound();
 							}
 						}	
 					_TapManager.GetComponent<ItemManager>().CheckerOut();
@@ -362,7 +362,7 @@ public class ButtonManager : MonoBehaviour
 							{
 								_TapManager.GetComponent<ItemManager>().Gold -= 1000;
 								_TapManager.GetComponent<ItemManager>().BombUp =2;
-								B7();
+								NextSound();
 							}
 						}
 						else if(_TapManager.GetComponent<ItemManager>().BombUp == 2)
@@ -371,7 +371,7 @@ public class ButtonManager : MonoBehaviour
 							{
 								_TapManager.GetComponent<ItemManager>().Gold -= 3000;
 								_TapManager.GetComponent<ItemManager>().BombUp =3;
-								B7();
+								NextSound();
 							}
 						}	
 						else if(_TapManager.GetComponent<ItemManager>().BombUp == 3)
@@ -380,7 +380,7 @@ public class ButtonManager : MonoBehaviour
 							{
 								_TapManager.GetComponent<ItemManager>().Gold -= 5000;
 								_TapManager.GetComponent<ItemManager>().BombUp =4;
-								B7();
+								NextSound();
 							}
 						}	
 						else if(_TapManager.GetComponent<ItemManager>().BombUp == 4)
@@ -389,7 +389,7 @@ public class ButtonManager : MonoBehaviour
 							{
 								_TapManager.GetComponent<ItemManager>().Gold -= 8000;
 								_TapManager.GetComponent<ItemManager>().BombUp =5;
-								B7();
+								NextSound();
 							}
 						}	
 					_TapManager.GetComponent<ItemManager>().CheckerOut();
@@ -402,7 +402,7 @@ public class ButtonManager : MonoBehaviour
 							{
 								_TapManager.GetComponent<ItemManager>().Gold -= 9000;
 								_TapManager.GetComponent<ItemManager>().HulkPower = 1;
-								B7();
+								NextSound();
 							}
 						}
 						_TapManager.GetComponent<ItemManager>().CheckerOut();
@@ -410,7 +410,7 @@ public class ButtonManager : MonoBehaviour
 					if(_TapManager.GetComponent<ItemManager>().CheckStat ==6)
 					{
 						_TapManager.GetComponent<ItemManager>().CheckerOut();
-						B7();
+						NextSound();
 						Instantiate(ComingSoon,new Vector3(0,1,-3),Quaternion.Euler(0,180,0)) ;
 					}
 					_InAppBilling.GetComponent<InAppBilling>().IIcoin12000(); // 결제 호출	
@@ -419,14 +419,14 @@ public class ButtonManager : MonoBehaviour
 				
 				if(ButtonPressed.id == "MainButton")
 				{
-					B8();
+					BackSound();
 					Application.LoadLevel("MainTitleAd");
 				}
 				if(ButtonPressed.id == "ItemButton")
 				{
 					mItem.animation.Play("UI Next1");
 					Pause = true;
-					B7();
+					NextSound();
 					mCollection.gameObject.SetActiveRecursively(false);
 					XButton.gameObject.SetActiveRecursively(false); // 닫기
 				}
@@ -434,7 +434,7 @@ public class ButtonManager : MonoBehaviour
 				{
 					mItem.animation.Play("UI Back2");
 					Pause = false;
-					B8();
+					BackSound();
 					mCollection.gameObject.SetActiveRecursively(true);
 					XButton.gameObject.SetActiveRecursively(true); // 닫기
 				}
@@ -442,7 +442,7 @@ public class ButtonManager : MonoBehaviour
 				{
 					mCollection.animation.Play("UI Next1");
 					Pause = true;
-					B7();
+					NextSound();
 					
 					mItem.gameObject.SetActiveRecursively(false);
 					XButton.gameObject.SetActiveRecursively(false); // 닫기
@@ -451,20 +451,20 @@ public class ButtonManager : MonoBehaviour
 				if(ButtonPressed.id == "Next2")
 				{
 					mCollection.animation.Play("UI Next2");
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Next3")
 				{
 					mCollection.animation.Play("UI Next3");
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "CollectionBack")
 				{
 					mCollection.animation.Play("UI Back2");
 					Pause = false;
-					B8();
+					BackSound();
 					mItem.gameObject.SetActiveRecursively(true);
 					XButton.gameObject.SetActiveRecursively(true); // 닫기
 				}
@@ -472,133 +472,133 @@ public class ButtonManager : MonoBehaviour
 				if(ButtonPressed.id == "Back3")
 				{
 					mCollection.animation.Play("UI Back3");
-					B8();
+					BackSound();
 				}
 				
 				if(ButtonPressed.id == "Back4")
 				{
 					mCollection.animation.Play("UI Back4");
-					B8();
+					BackSound();
 				}
 				if(ButtonPressed.id == "Click001")
 				{
 					Click = 1;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click002")
 				{
 					Click = 2;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click003")
 				{
 					Click = 3;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click004")
 				{
 					Click = 4;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click005")
 				{
 					Click = 5;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click006")
 				{
 					Click = 6;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click007")
 				{
 					Click = 7;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click008")
 				{
 					Click = 8;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click009")
 				{
 					Click = 9;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click010")
 				{
 					Click = 10;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click011")
 				{
 					Click = 11;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click012")
 				{
 					Click = 12;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click013")
 				{
 					Click = 13;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click014")
 				{
 					Click = 14;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click015")
 				{
 					Click = 15;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click016")
 				{
 					Click = 16;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click017")
 				{
 					Click = 17;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click018")
 				{
 					Click = 18;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click019")
 				{
 					Click = 19;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click020")
 				{
 					Click = 20;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 			
 				/// 시나몬
@@ -606,14 +606,14 @@ public class ButtonManager : MonoBehaviour
 				{
 					Click = 21;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click022")
 				{
 					Click = 22;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				
@@ -621,19 +621,19 @@ public class ButtonManager : MonoBehaviour
 				{
 					Click = 23;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click024")
 				{
 					Click = 24;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click025")
 				{
 					Click = 25;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				
@@ -641,33 +641,33 @@ public class ButtonManager : MonoBehaviour
 				{
 					Click = 26;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click027")
 				{
 					Click = 27;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click028")
 				{
 					Click = 28;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click029")
 				{
 					Click = 29;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click030")
 				{
 					Click = 30;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				
@@ -676,33 +676,33 @@ public class ButtonManager : MonoBehaviour
 				{
 					Click = 31;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click032")
 				{
 					Click = 32;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click033")
 				{
 					Click = 33;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click034")
 				{
 					Click = 34;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click035")
 				{
 					Click = 35;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				
@@ -710,33 +710,33 @@ public class ButtonManager : MonoBehaviour
 				{
 					Click = 36;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click037")
 				{
 					Click = 37;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click038")
 				{
 					Click = 38;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click039")
 				{
 					Click = 39;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click040")
 				{
 					Click = 40;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				
@@ -745,33 +745,33 @@ public class ButtonManager : MonoBehaviour
 				{
 					Click = 41;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click042")
 				{
 					Click = 42;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click043")
 				{
 					Click = 43;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click044")
 				{
 					Click = 44;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click045")
 				{
 					Click = 45;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				
@@ -779,33 +779,33 @@ public class ButtonManager : MonoBehaviour
 				{
 					Click = 46;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click047")
 				{
 					Click = 47;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click048")
 				{
 					Click = 48;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click049")
 				{
 					Click = 49;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click050")
 				{
 					Click = 50;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				
@@ -815,33 +815,33 @@ public class ButtonManager : MonoBehaviour
 				{
 					Click = 51;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click052")
 				{
 					Click = 52;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click053")
 				{
 					Click = 53;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click054")
 				{
 					Click = 54;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click055")
 				{
 					Click = 55;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				
@@ -849,39 +849,39 @@ public class ButtonManager : MonoBehaviour
 				{
 					Click = 56;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click057")
 				{
 					Click = 57;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click058")
 				{
 					Click = 58;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				if(ButtonPressed.id == "Click059")
 				{
 					Click = 59;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Click060")
 				{
 					Click = 60;
 					_TapManager.GetComponent<TapManager>().ClickSet();
-					B7();
+					NextSound();
 				}
 				
 				if(ButtonPressed.id == "Object")
 				{
 					_TapManager.GetComponent<TapManager>().GiftReset();
-					B8();
+					BackSound();
 				}
 				
 				}
@@ -890,7 +890,7 @@ public class ButtonManager : MonoBehaviour
 		
 		if (Input.GetKeyDown(KeyCode.Escape)) 
 		{
-			B8();
+			BackSound();
 			
 			Pause = false;
 			_TapManager.GetComponent<ItemManager>().CheckerOut();
@@ -935,16 +935,16 @@ public class ButtonManager : MonoBehaviour
 			}
 		}
 		
-		private void B7()
+		private void NextSound()
 		{
 			 _TapManager.GetComponent<SoundManager>().PlaySound(7, false, 1.0f);
 		}
-		private void B8()
+		private void BackSound()
 		{
 			 _TapManager.GetComponent<SoundManager>().PlaySound(8, false, 1.0f);
 		}
 		
-		private void SRandom()
+		private void RandomSound()
 		{
 			
 			if(random)
