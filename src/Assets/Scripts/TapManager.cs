@@ -20,7 +20,7 @@ public class TapManager : MonoBehaviour {
 	public List<GameObject> Gh = new List<GameObject>();
 	public List<Texture2D> Gint = new List<Texture2D>();
 	public int guiNum,hoit,lv,stat,power,health,Check,Count,on;
-	int pa;
+	int giftNum;
 	public bool random ;
 	public bool DeleteClear = false;
 
@@ -352,611 +352,611 @@ public class TapManager : MonoBehaviour {
 			if (random == true) {
 				if (Game1) {
 					int u = Random.Range (1, 41);
-					pa = u;
+					giftNum = u;
 				if(u==1){
 					ObjTxt=ObjTexture[1];
 					OBJSet();
 					Get[1] +=1;
-					PA();	
+					CollectionSet();	
 				}
 				if(u==2){
 					ObjTxt=ObjTexture[2];
 					OBJSet();
 					Get[2] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==3){
 					ObjTxt=ObjTexture[3];
 					OBJSet();
 					Get[3] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==4){
 					ObjTxt=ObjTexture[4];
 					OBJSet();
 					Get[4] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==5){
 					ObjTxt=ObjTexture[5];
 					OBJSet();
 					Get[5] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==6){
 					ObjTxt=ObjTexture[6];
 					OBJSet();
 					Get[6] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==7){
 					ObjTxt=ObjTexture[7];
 					OBJSet();
 					Get[7] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==8){
 					ObjTxt=ObjTexture[8];
 					OBJSet();
 					Get[8] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==9){
 					ObjTxt=ObjTexture[9];
 					OBJSet();
 					Get[9] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==10){
 					ObjTxt=ObjTexture[10];
 					OBJSet();
 					Get[10] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==11){
 					ObjTxt=ObjTexture[11];
 					OBJSet();
 					Get[11] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==12){
 					ObjTxt=ObjTexture[12];
 					OBJSet();
 					Get[12] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==13){
 					ObjTxt=ObjTexture[13];
 					OBJSet();
 					Get[13] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==14){
 					ObjTxt=ObjTexture[14];
 					OBJSet();
 					Get[14] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==15){
 					ObjTxt=ObjTexture[15];
 					OBJSet();
 					Get[15] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==16){
 					ObjTxt=ObjTexture[16];
 					OBJSet();
 					Get[16] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==17){
 					ObjTxt=ObjTexture[17];
 					OBJSet();
 					Get[17] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==18){
 					ObjTxt=ObjTexture[18];
 					OBJSet();
 					Get[18] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==19){
 					ObjTxt=ObjTexture[19];
 					OBJSet();
 					Get[19] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==20){
 					ObjTxt=ObjTexture[20];
 					OBJSet();
 					Get[20] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==21){
 					ObjTxt=ObjTexture[21];
 					OBJSet();
 					Get[21] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==22){
 					ObjTxt=ObjTexture[22];
 					OBJSet();
 					Get[22] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==23){
 					ObjTxt=ObjTexture[23];
 					OBJSet();
 					Get[23] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==24){
 					ObjTxt=ObjTexture[24];
 					OBJSet();
 					Get[24] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==25){
 					ObjTxt=ObjTexture[25];
 					OBJSet();
 					Get[25] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==26){
 					ObjTxt=ObjTexture[26];
 					OBJSet();
 					Get[26] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==27){
 					ObjTxt=ObjTexture[27];
 					OBJSet();
 					Get[27] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==28){
 					ObjTxt=ObjTexture[28];
 					OBJSet();
 					Get[28] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==29){
 					ObjTxt=ObjTexture[29];
 					OBJSet();
 					Get[29] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==30){
 					ObjTxt=ObjTexture[30];
 					OBJSet();
 					Get[30] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==31){
 					ObjTxt=ObjTexture[31];
 					OBJSet();
 					Get[31] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==32){
 					ObjTxt=ObjTexture[32];
 					OBJSet();
 					Get[32] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==33){
 					ObjTxt=ObjTexture[33];
 					OBJSet();
 					Get[33] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==34){
 					ObjTxt=ObjTexture[34];
 					OBJSet();
 					Get[34] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==35){
 					ObjTxt=ObjTexture[35];
 					OBJSet();
 					Get[35] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==36){
 					ObjTxt=ObjTexture[36];
 					OBJSet();
 					Get[36] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==37){
 					ObjTxt=ObjTexture[37];
 					OBJSet();
 					Get[37] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==38){
 					ObjTxt=ObjTexture[38];
 					OBJSet();
 					Get[38] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==39){
 					ObjTxt=ObjTexture[39];
 					OBJSet();
 					Get[39] +=1;
-					PA();
+					CollectionSet();
 				}
 				if(u==40){
 					ObjTxt=ObjTexture[40];
 					OBJSet();
 					Get[40] +=1;
-					PA();
+					CollectionSet();
 				}
 					random = false;
 				}
 				if (Game2 == true||Game3 == true) {
 						int u = Random.Range (1, 61);
-						pa=u;
+						giftNum=u;
 						if(u==1){
 							ObjTxt=ObjTexture[1];
 							OBJSet();
 							Get[1] +=1;
-							PA();	
+							CollectionSet();	
 						}
 						if(u==2){
 							ObjTxt=ObjTexture[2];
 							OBJSet();
 							Get[2] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==3){
 							ObjTxt=ObjTexture[3];
 							OBJSet();
 							Get[3] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==4){
 							ObjTxt=ObjTexture[4];
 							OBJSet();
 							Get[4] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==5){
 							ObjTxt=ObjTexture[5];
 							OBJSet();
 							Get[5] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==6){
 							ObjTxt=ObjTexture[6];
 							OBJSet();
 							Get[6] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==7){
 							ObjTxt=ObjTexture[7];
 							OBJSet();
 							Get[7] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==8){
 							ObjTxt=ObjTexture[8];
 							OBJSet();
 							Get[8] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==9){
 							ObjTxt=ObjTexture[9];
 							OBJSet();
 							Get[9] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==10){
 							ObjTxt=ObjTexture[10];
 							OBJSet();
 							Get[10] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==11){
 							ObjTxt=ObjTexture[11];
 							OBJSet();
 							Get[11] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==12){
 							ObjTxt=ObjTexture[12];
 							OBJSet();
 							Get[12] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==13){
 							ObjTxt=ObjTexture[13];
 							OBJSet();
 							Get[13] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==14){
 							ObjTxt=ObjTexture[14];
 							OBJSet();
 							Get[14] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==15){
 							ObjTxt=ObjTexture[15];
 							OBJSet();
 							Get[15] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==16){
 							ObjTxt=ObjTexture[16];
 							OBJSet();
 							Get[16] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==17){
 							ObjTxt=ObjTexture[17];
 							OBJSet();
 							Get[17] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==18){
 							ObjTxt=ObjTexture[18];
 							OBJSet();
 							Get[18] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==19){
 							ObjTxt=ObjTexture[19];
 							OBJSet();
 							Get[19] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==20){
 							ObjTxt=ObjTexture[20];
 							OBJSet();
 							Get[20] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==21){
 							ObjTxt=ObjTexture[21];
 							OBJSet();
 							Get[21] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==22){
 							ObjTxt=ObjTexture[22];
 							OBJSet();
 							Get[22] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==23){
 							ObjTxt=ObjTexture[23];
 							OBJSet();
 							Get[23] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==24){
 							ObjTxt=ObjTexture[24];
 							OBJSet();
 							Get[24] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==25){
 							ObjTxt=ObjTexture[25];
 							OBJSet();
 							Get[25] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==26){
 							ObjTxt=ObjTexture[26];
 							OBJSet();
 							Get[26] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==27){
 							ObjTxt=ObjTexture[27];
 							OBJSet();
 							Get[27] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==28){
 							ObjTxt=ObjTexture[28];
 							OBJSet();
 							Get[28] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==29){
 							ObjTxt=ObjTexture[29];
 							OBJSet();
 							Get[29] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==30){
 							ObjTxt=ObjTexture[30];
 							OBJSet();
 							Get[30] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==31){
 							ObjTxt=ObjTexture[31];
 							OBJSet();
 							Get[31] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==32){
 							ObjTxt=ObjTexture[32];
 							OBJSet();
 							Get[32] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==33){
 							ObjTxt=ObjTexture[33];
 							OBJSet();
 							Get[33] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==34){
 							ObjTxt=ObjTexture[34];
 							OBJSet();
 							Get[34] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==35){
 							ObjTxt=ObjTexture[35];
 							OBJSet();
 							Get[35] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==36){
 							ObjTxt=ObjTexture[36];
 							OBJSet();
 							Get[36] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==37){
 							ObjTxt=ObjTexture[37];
 							OBJSet();
 							Get[37] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==38){
 							ObjTxt=ObjTexture[38];
 							OBJSet();
 							Get[38] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==39){
 							ObjTxt=ObjTexture[39];
 							OBJSet();
 							Get[39] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==40){
 							ObjTxt=ObjTexture[40];
 							OBJSet();
 							Get[40] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==41){
 							ObjTxt=ObjTexture[41];
 							OBJSet();
 							Get[41] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==42){
 							ObjTxt=ObjTexture[42];
 							OBJSet();
 							Get[42] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==43){
 							ObjTxt=ObjTexture[43];
 							OBJSet();
 							Get[43] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==44){
 							ObjTxt=ObjTexture[44];
 							OBJSet();
 							Get[44] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==45){
 							ObjTxt=ObjTexture[45];
 							OBJSet();
 							Get[45] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==46){
 							ObjTxt=ObjTexture[46];
 							OBJSet();
 							Get[46] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==47){
 							ObjTxt=ObjTexture[47];
 							OBJSet();
 							Get[47] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==48){
 							ObjTxt=ObjTexture[48];
 							OBJSet();
 							Get[48] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==49){
 							ObjTxt=ObjTexture[49];
 							OBJSet();
 							Get[49] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==50){
 							ObjTxt=ObjTexture[50];
 							OBJSet();
 							Get[50] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==51){
 							ObjTxt=ObjTexture[51];
 							OBJSet();
 							Get[51] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==52){
 							ObjTxt=ObjTexture[52];
 							OBJSet();
 							Get[52] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==53){
 							ObjTxt=ObjTexture[53];
 							OBJSet();
 							Get[53] +=1;
-						PA();
+						CollectionSet();
 					}
 						if(u==54){
 							ObjTxt=ObjTexture[54];
 							OBJSet();
 							Get[54] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==55){
 							ObjTxt=ObjTexture[55];
 							OBJSet();
 							Get[55] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==56){
 							ObjTxt=ObjTexture[56];
 							OBJSet();
 							Get[56] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==57){
 							ObjTxt=ObjTexture[57];
 							OBJSet();
 							Get[57] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==58){
 							ObjTxt=ObjTexture[58];
 							OBJSet();
 							Get[58] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==59){
 							ObjTxt=ObjTexture[59];
 							OBJSet();
 							Get[59] +=1;
-							PA();
+							CollectionSet();
 						}
 						if(u==60){
 							ObjTxt=ObjTexture[60];
 							OBJSet();
 							Get[60] +=1;
-							PA();
+							CollectionSet();
 						}
 							random = false;
 				}
@@ -967,14 +967,14 @@ public class TapManager : MonoBehaviour {
 		Obj.renderer.material.mainTexture = ObjTxt;
 		Obj.renderer.material.shader = shader1;
 	}
-	 void PA(){
-		if (pa <= 20) {
+	 void CollectionSet(){
+		if (giftNum <= 20) {
 						StartCoroutine ("Set1");
 				}
-		if (pa >= 21 && pa <= 40) {
+		if (giftNum >= 21 && giftNum <= 40) {
 						StartCoroutine ("Set2");
 				}
-		if (pa >= 41 && pa <= 60) {
+		if (giftNum >= 41 && giftNum <= 60) {
 						StartCoroutine ("Set3");
 				}
 	}
