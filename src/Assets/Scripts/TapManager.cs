@@ -69,7 +69,7 @@ public class TapManager : MonoBehaviour {
 		 timePrev = Time.time;
 		Time.timeScale = 1;
 
-		_SoundManager.GetComponent<SoundManager> ().PlaySound (0, true,1f);
+		_SoundManager.PlaySound (0, true,1f);
 		AdMobAndroid.hideBanner(false);
 	}
 	void Update(){
@@ -347,7 +347,7 @@ public class TapManager : MonoBehaviour {
 	void GiftTime(){
 		_ButtonManager.GetComponent<ButtonManager> ().Pause = true;
 		GiftBackGorund.gameObject.SetActiveRecursively (true);
-		_SoundManager.GetComponent<SoundManager> ().PlaySound (10, false,1f);
+		_SoundManager.PlaySound (10, false,1f);
 		random = true;
 			if (random == true) {
 				if (Game1) {
@@ -994,7 +994,7 @@ public class TapManager : MonoBehaviour {
 		_ButtonManager.GetComponent<ButtonManager> ().Collection3 ();
 		}
 	void Stat(){
-		if (_ItemManager.GetComponent<ItemManager> ().HpUp == 1) {
+		if (_ItemManager.HpUp == 1) {
 			if (health>=400 && health <=600){
 				stat = 3;
 			}
@@ -1005,7 +1005,7 @@ public class TapManager : MonoBehaviour {
 				stat = 1;
 			}
 		}
-		if (_ItemManager.GetComponent<ItemManager> ().HpUp == 2) {
+		if (_ItemManager.HpUp == 2) {
 			if (health>=600 && health <=1000){
 				stat = 3;
 			}
@@ -1016,7 +1016,7 @@ public class TapManager : MonoBehaviour {
 				stat = 1;
 			}
 		}		
-		if (_ItemManager.GetComponent<ItemManager> ().HpUp == 3) {
+		if (_ItemManager.HpUp == 3) {
 			if (health>=800 && health <=1600){
 				stat = 3;
 			}
@@ -1027,7 +1027,7 @@ public class TapManager : MonoBehaviour {
 				stat = 1;
 			}
 		}
-		if (_ItemManager.GetComponent<ItemManager> ().HpUp == 4) {
+		if (_ItemManager.HpUp == 4) {
 			if (health>=1000 && health <=2000){
 				stat = 3;
 			}
@@ -1038,7 +1038,7 @@ public class TapManager : MonoBehaviour {
 				stat = 1;
 			}
 		}
-		if (_ItemManager.GetComponent<ItemManager> ().HpUp == 5) {
+		if (_ItemManager.HpUp == 5) {
 			if (health>=1200 && health <=2400){
 				stat = 3;
 			}
@@ -1050,20 +1050,20 @@ public class TapManager : MonoBehaviour {
 			}
 		}
 
-		if (_ItemManager.GetComponent<ItemManager> ().HP >= 1) {
+		if (_ItemManager.HP >= 1) {
 			if (stat <= 2) {
 				ChickenPos.renderer.material.mainTexture = ChickenOn;
 			}	else if(stat==3){
 				ChickenPos.renderer.material.mainTexture = ChickenOff;
 			}
 		}
-		if (_ItemManager.GetComponent<ItemManager> ().HP == 0) {
+		if (_ItemManager.HP == 0) {
 			ChickenPos.renderer.material.mainTexture = ChickenOff;
 		}
-		if (_ItemManager.GetComponent<ItemManager> ().Bomb >= 1) {
+		if (_ItemManager.Bomb >= 1) {
 			BombPos.renderer.material.mainTexture = BombOn;	
 		}
-		if (_ItemManager.GetComponent<ItemManager> ().Bomb == 0) {
+		if (_ItemManager.Bomb == 0) {
 			BombPos.renderer.material.mainTexture = BombOff;
 		}
 	}
